@@ -8,7 +8,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Diagnostics;
 using System.Text;
+using System.Collections.ObjectModel;
 using Ixvotor.Core.Model;
+using Ixvotor.Core.Model.Algorithm;
 using Ixvotor.Core.Globalization;
 
 namespace Ixvotor.Core.Gramar
@@ -87,8 +89,10 @@ namespace Ixvotor.Core.Gramar
                     RunSlice(patternPreHandleInfo, rowSet[x], x * pageSize);
                 });
             }
-            // Cycle numbering begins at -1, so a first line with Repeat 1 gets cycle 0. Each
-            // line's cycle is the running sum of the Repeat values.
+            // Slices add their lines in the order their threads finish, so the lines are put back
+            // in file order first. Cycle numbering begins at -1, so a first line with Repeat 1 gets
+            // cycle 0. Each line's cycle is the running sum of the Repeat values.
+            patternPreHandleInfo.PatternLineMsgs = new ObservableCollection<PatternLineMsg>(patternPreHandleInfo.PatternLineMsgs.OrderBy(x => x.RowIndex));
             int cycleIndex = -1;
             foreach (PatternLineMsg patternLineMsg in patternPreHandleInfo.PatternLineMsgs)
             {
@@ -106,6 +110,11 @@ namespace Ixvotor.Core.Gramar
             ParseTreeWalker walker = new ParseTreeWalker();
             PatternLexer lexer = new PatternLexer(new AntlrInputStream(content));
             CommonTokenStream tokens = new CommonTokenStream(lexer);
+            // A page with no token to parse (an empty tail page, or one with only the closing
+            // brace) has no line to add, so it is skipped.
+            tokens.Fill();
+            if (tokens.Size == 1)
+                return;
             PatternParser parser = new PatternParser(tokens);
             try//有些问题在非SLL环境无法解决，目前需求不用改回LL，所以暂时只设为SLL了。
             {
@@ -144,7 +153,7 @@ namespace Ixvotor.Core.Gramar
                     }
                 }
                 // The tail is always added, so an empty file gives one empty page, and an exact
-                // multiple of pageSize gives a trailing empty page.
+                // multiple of pageSize gives a trailing empty page, which RunSlice skips.
                 rowSets.Add(rowSet.ToString());
             }
             return rowSets;

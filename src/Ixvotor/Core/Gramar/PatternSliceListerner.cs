@@ -207,7 +207,7 @@ namespace Ixvotor.Core.Gramar
         /// <summary>
         /// Row indexes are shifted before publishing, for example a local line 3 in a slice
         /// starting at 1000 becomes 1003. The order of slices in the shared list follows which
-        /// thread takes the lock first, not file order.
+        /// thread takes the lock first; GrammarTest.RunSimple puts the lines back in row order.
         /// </summary>
         public override void ExitSimplepattern([NotNull] PatternParser.SimplepatternContext context)
         {

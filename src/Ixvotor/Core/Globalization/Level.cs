@@ -1,0 +1,10 @@
+namespace Ixvotor.Core.Globalization
+{
+    /// <summary>
+    /// How grave a reported fault is.
+    /// </summary>
+    public enum Level
+    {
+        Error
+    }
+}
