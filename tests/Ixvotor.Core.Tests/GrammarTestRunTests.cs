@@ -57,6 +57,15 @@ namespace Ixvotor.Core.Tests
         }
 
         [Fact]
+        public void Run_RunsALoopBlockWithNoCountOnceAfterACountedLoop()
+        {
+            var info = Patterns.Run(Patterns.Wrap(
+                "set_loop 3 > t 0 0;\nouter: > t 0 1;\nend_loop outer > t 1 0;\nlp: > t 1 1;\nend_loop lp > t 0 0;\nhalt > t 1 1;"));
+
+            Assert.Equal(new[] { 3, 4, 5, 4, 5, 4, 5, 6, 7, 8 }, info.PatternLineMsgs.Select(x => x.RowIndex));
+        }
+
+        [Fact]
         public void Run_RetriesWithFullLLWhereSllAloneFails()
         {
             var text = Patterns.Wrap("> t 0 0;\nlp: loop 2 > t 0 1;\n> t 1 0;\nend_loop lp > t 1 1;\nhalt > t 0 0;");

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -46,6 +47,14 @@ namespace Ixvotor.Core.Tests
             var error = Assert.Throws<IxvotorException>(() => GrammarTest.RunSimple("P", Patterns.WriteFile(text)));
 
             Assert.Equal("_10132", error.Code);
+        }
+
+        [Fact]
+        public void RunSimple_RejectsACharacterTheLexerCannotRead()
+        {
+            var error = Assert.Throws<AggregateException>(() => GrammarTest.RunSimple("P", Patterns.WriteFile(Patterns.Wrap("> t 0 0;\n> t 0 #;\nhalt > t 1 1;"))));
+
+            Assert.Equal("_10140", Assert.IsType<IxvotorException>(error.InnerException).Code);
         }
 
         [Fact]

@@ -109,6 +109,7 @@ namespace Ixvotor.Core.Gramar
             Stopwatch stopwatch = Stopwatch.StartNew();
             ParseTreeWalker walker = new ParseTreeWalker();
             PatternLexer lexer = new PatternLexer(new AntlrInputStream(content));
+            lexer.AddErrorListener(new LexerLisetner());//加入自定义词法分析错误监听器
             CommonTokenStream tokens = new CommonTokenStream(lexer);
             // A page with no token to parse (an empty tail page, or one with only the closing
             // brace) has no line to add, so it is skipped.

@@ -644,7 +644,9 @@ namespace Ixvotor.Core.Gramar
         {
             var loopNode = context.patternline()[0].OPCODE();
             // A first line whose opcode contains "LOOP" gives the repeat count; the token after
-            // the keyword must be a number.
+            // the keyword must be a number. Without it the block runs once, not with the count
+            // an earlier loop left behind.
+            _loopCount = 1;
             if (loopNode != null && loopNode.GetText().ToUpper().Contains("LOOP"))
             {
                 _loopCount = int.Parse(loopNode.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries)[1]);
