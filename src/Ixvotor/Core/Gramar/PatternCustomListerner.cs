@@ -95,19 +95,19 @@ namespace Ixvotor.Core.Gramar
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void ExitVectorheader([NotNull] PatternParser.VectorheaderContext context) { }
+        public override void ExitVectorheader([NotNull] PatternParser.VectorheaderContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void EnterVector([NotNull] PatternParser.VectorContext context) { }
+        public override void EnterVector([NotNull] PatternParser.VectorContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void ExitVector([NotNull] PatternParser.VectorContext context) { }
+        public override void ExitVector([NotNull] PatternParser.VectorContext context) { }
 
         public override void EnterPatternline([NotNull] PatternParser.PatternlineContext context)
         {
@@ -568,13 +568,13 @@ namespace Ixvotor.Core.Gramar
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void ExitPatternline([NotNull] PatternParser.PatternlineContext context) { }
+        public override void ExitPatternline([NotNull] PatternParser.PatternlineContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void EnterPattern([NotNull] PatternParser.PatternContext context) { }
+        public override void EnterPattern([NotNull] PatternParser.PatternContext context) { }
 
         public override void ExitPattern([NotNull] PatternParser.PatternContext context)
         {
@@ -705,31 +705,31 @@ namespace Ixvotor.Core.Gramar
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void ExitNestedLoopblock([NotNull] PatternParser.NestedLoopblockContext context) { }
+        public override void ExitNestedLoopblock([NotNull] PatternParser.NestedLoopblockContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void EnterEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context) { }
+        public override void EnterEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void ExitEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context) { }
+        public override void ExitEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void VisitTerminal([NotNull] Antlr4.Runtime.Tree.ITerminalNode node) { }
+        public override void VisitTerminal([NotNull] Antlr4.Runtime.Tree.ITerminalNode node) { }
         /// <summary>
         /// {@inheritDoc }
         ///
         /// <p>The default implementation does nothing.</p>
         /// </summary>
-        public virtual void VisitErrorNode([NotNull] Antlr4.Runtime.Tree.IErrorNode node) { }
+        public override void VisitErrorNode([NotNull] Antlr4.Runtime.Tree.IErrorNode node) { }
         #endregion
     }
 }

@@ -58,16 +58,16 @@ namespace Ixvotor.Core.Gramar
         }
 
 
-        public virtual void ExitVectorheader([NotNull] PatternParser.VectorheaderContext context)
+        public override void ExitVectorheader([NotNull] PatternParser.VectorheaderContext context)
         {
         }
 
 
-        public virtual void EnterVector([NotNull] PatternParser.VectorContext context)
+        public override void EnterVector([NotNull] PatternParser.VectorContext context)
         {
         }
 
-        public virtual void ExitVector([NotNull] PatternParser.VectorContext context)
+        public override void ExitVector([NotNull] PatternParser.VectorContext context)
         {
         }
 
@@ -195,11 +195,11 @@ namespace Ixvotor.Core.Gramar
             PatternLineMsgs.Add(patternLineMsg);
         }
 
-        public virtual void ExitPatternline([NotNull] PatternParser.PatternlineContext context)
+        public override void ExitPatternline([NotNull] PatternParser.PatternlineContext context)
         {
         }
 
-        public virtual void EnterPattern([NotNull] PatternParser.PatternContext context)
+        public override void EnterPattern([NotNull] PatternParser.PatternContext context)
         {
         }
 
@@ -224,22 +224,22 @@ namespace Ixvotor.Core.Gramar
         }
 
 
-        public virtual void ExitNestedLoopblock([NotNull] PatternParser.NestedLoopblockContext context)
+        public override void ExitNestedLoopblock([NotNull] PatternParser.NestedLoopblockContext context)
         {
         }
 
 
-        public virtual void EnterEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context)
+        public override void EnterEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context)
         {
         }
 
-        public virtual void ExitEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context)
+        public override void ExitEveryRule([NotNull] Antlr4.Runtime.ParserRuleContext context)
         {
         }
-        public virtual void VisitTerminal([NotNull] Antlr4.Runtime.Tree.ITerminalNode node)
+        public override void VisitTerminal([NotNull] Antlr4.Runtime.Tree.ITerminalNode node)
         {
         }
-        public virtual void VisitErrorNode([NotNull] Antlr4.Runtime.Tree.IErrorNode node)
+        public override void VisitErrorNode([NotNull] Antlr4.Runtime.Tree.IErrorNode node)
         {
         }
     }
