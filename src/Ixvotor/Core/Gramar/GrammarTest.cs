@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Diagnostics;
 using System.Text;
 using System.Collections.ObjectModel;
 using Ixvotor.Core.Model;
@@ -31,7 +30,7 @@ namespace Ixvotor.Core.Gramar
             {
                 parser.Interpreter.PredictionMode = Antlr4.Runtime.Atn.PredictionMode.SLL;
                 parser.AddErrorListener(new ErrorLisetner());
-                using (TextReader c = expr)
+                using (expr)
                 {
                     IParseTree tree = parser.pattern();
                     PatternCustomListerner extractor = new PatternCustomListerner(new PatternPreHandleInfo(patternName), patternCycleIndex);
@@ -51,7 +50,7 @@ namespace Ixvotor.Core.Gramar
                 // The error listener is added again before the second parse.
                 parser.AddErrorListener(new ErrorLisetner());
                 parser.Interpreter.PredictionMode = Antlr4.Runtime.Atn.PredictionMode.LL;
-                using (TextReader c = expr)
+                using (expr)
                 {
                     IParseTree tree = parser.pattern();
                     PatternCustomListerner extractor = new PatternCustomListerner(new PatternPreHandleInfo(patternName),patternCycleIndex);
@@ -106,7 +105,6 @@ namespace Ixvotor.Core.Gramar
         }
         private static void RunSlice(PatternPreHandleInfo patternPreHandleInfo, string content,int start)
         {
-            Stopwatch stopwatch = Stopwatch.StartNew();
             ParseTreeWalker walker = new ParseTreeWalker();
             PatternLexer lexer = new PatternLexer(new AntlrInputStream(content));
             lexer.AddErrorListener(new LexerLisetner());//加入自定义词法分析错误监听器
@@ -131,7 +129,6 @@ namespace Ixvotor.Core.Gramar
             {
                 throw;
             }
-            stopwatch.Stop();
         }
         public static List<string> GetRowSet(string path, int pageSize)
         {

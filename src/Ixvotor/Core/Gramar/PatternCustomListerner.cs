@@ -176,8 +176,6 @@ namespace Ixvotor.Core.Gramar
                                 break;
                             case "FREQ":
                                 temp.PatternKeyWord = OpCode.FREQ;
-
-                                temp.PatternKeyWord = OpCode.FREQ;
                                 temp.KeyWordValue = int.Parse(japByte[1]);
                                 break;
                             case "HALT":
@@ -599,7 +597,7 @@ namespace Ixvotor.Core.Gramar
             // Same cycle numbering and index rules as in HandleChildEndLabel, applied here to the
             // full pattern.
             var preIndex = -1;
-            PatternLineMsg perPatternline = null as PatternLineMsg;
+            PatternLineMsg perPatternline = null;
             foreach (var item in PatternPreHandleInfo.PatternLineMsgs)
             {
                 preIndex = preIndex + item.Repeat;

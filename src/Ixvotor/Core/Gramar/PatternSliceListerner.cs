@@ -135,8 +135,6 @@ namespace Ixvotor.Core.Gramar
                         case "FREQ":
                             {
                                 patternLineMsg.PatternKeyWord = OpCode.FREQ;
-
-                                patternLineMsg.PatternKeyWord = OpCode.FREQ;
                                 patternLineMsg.KeyWordValue = Int32.Parse(temp[1]);
                                 break;
                             }
