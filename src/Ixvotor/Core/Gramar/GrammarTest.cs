@@ -69,21 +69,21 @@ namespace Ixvotor.Core.Gramar
             List<string> rowSet = GetRowSet(path, pageSize);
             // Pages are handed out in batches of twelve, and each batch is parsed in parallel
             // before the next one starts.
-            int pageCount = 12;
-            int num = rowSet.Count() / pageCount;
-            for (int i = 0; i < num; i++)
+            int batchSize = 12;
+            int batchCount = rowSet.Count() / batchSize;
+            for (int i = 0; i < batchCount; i++)
             {
-                Parallel.For(i * pageCount, (i + 1) * pageCount, x =>
+                Parallel.For(i * batchSize, (i + 1) * batchSize, x =>
                 {
                     // The start offset is the page index times pageSize, e.g. page 3 with pageSize
                     // 10000 starts at row 30000.
                     RunSlice(patternPreHandleInfo, rowSet[x], x * pageSize);
                 });
             }
-            if (rowSet.Count() % pageCount > 0)
+            if (rowSet.Count() % batchSize > 0)
             {
                 // Remainder batch: with 27 pages, pages 24 to 26 run here.
-                Parallel.For(num * pageCount, rowSet.Count(), x =>
+                Parallel.For(batchCount * batchSize, rowSet.Count(), x =>
                 {
                     RunSlice(patternPreHandleInfo, rowSet[x], x * pageSize);
                 });
