@@ -17,9 +17,9 @@ namespace Ixvotor.Core.Gramar
     public class PatternCustomListerner : PatternBaseListener
     {
         private bool hasHalt = false;
-        private bool FectchloopEnd = false;
+        private bool fetchLoopEnd = false;
         private bool hasSetloop = false;
-        private bool singLoopMode = false;
+        private bool singleLoopMode = false;
 
 
 
@@ -56,7 +56,7 @@ namespace Ixvotor.Core.Gramar
 
         private int _loopCount = 1;
 
-        private List<PatternLineMsg> SingLoopLines = new List<PatternLineMsg>();
+        private List<PatternLineMsg> SingleLoopLines = new List<PatternLineMsg>();
 
         private string currentSingleLoopLabel = string.Empty;
 
@@ -135,48 +135,48 @@ namespace Ixvotor.Core.Gramar
 
                 var temp = new PatternLineMsg();
                 temp.RowIndex = context.Stop.Line;
-                var kayWord = context.OPCODE();
-                if (kayWord != null)
+                var opcode = context.OPCODE();
+                if (opcode != null)
                 {
                     // The opcode text is split on spaces and tabs; index 0 is the keyword and
                     // index 1 its count, so "REPEAT 4" gives a keyword of REPEAT and a value of 4.
                     // A missing or non-numeric count makes int.Parse throw.
-                    var japByte = kayWord.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
+                    var opcodeParts = opcode.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
 
                     // Any keyword containing "CAP" is treated as a capture whatever its suffix,
                     // and the raw token is kept in CapValue; the capture flag is also pushed to
                     // every child opened so far.
-                    if (japByte[0].ToUpper().Contains("CAP"))
+                    if (opcodeParts[0].ToUpper().Contains("CAP"))
                     {
                         temp.PatternKeyWord = OpCode.CAP;
-                        temp.CapValue = japByte[0];
+                        temp.CapValue = opcodeParts[0];
                         PatternPreHandleInfo.ShouldChangeCap = true;
                         this.OriginChilds.ForEach(x => x.ShouldChangeCap = true);
                     }
                     else
                     {
-                        switch (japByte[0].ToUpper())
+                        switch (opcodeParts[0].ToUpper())
                         {
                             // LOOP only stores the count for the single-loop expansion; the line
                             // itself keeps no opcode.
                             case "LOOP":
-                                _loopCount = int.Parse(japByte[1]);
+                                _loopCount = int.Parse(opcodeParts[1]);
                                 break;
                             case "REPEAT":
                                 temp.PatternKeyWord = OpCode.REPEAT;
-                                temp.KeyWordValue = int.Parse(japByte[1]);
+                                temp.KeyWordValue = int.Parse(opcodeParts[1]);
                                 // Repeat drives the cycle arithmetic: each line advances the cycle
                                 // counter by Repeat.
-                                temp.Repeat = int.Parse(japByte[1]);
-                                if (japByte.Length == 3)
-                                    temp.CapValue = japByte[2];
+                                temp.Repeat = int.Parse(opcodeParts[1]);
+                                if (opcodeParts.Length == 3)
+                                    temp.CapValue = opcodeParts[2];
                                 break;
                             case "MATCH":
                                 temp.PatternKeyWord = OpCode.MATCH;
                                 break;
                             case "FREQ":
                                 temp.PatternKeyWord = OpCode.FREQ;
-                                temp.KeyWordValue = int.Parse(japByte[1]);
+                                temp.KeyWordValue = int.Parse(opcodeParts[1]);
                                 break;
                             case "HALT":
                                 temp.PatternKeyWord = OpCode.HALT;
@@ -222,7 +222,7 @@ namespace Ixvotor.Core.Gramar
 
                 // A loop-end label was seen, so this line is the last line of the loop body: it is
                 // added to the body first and the body is then expanded.
-                if (FectchloopEnd)
+                if (fetchLoopEnd)
                 {
                     if (_loopStack.Count > 0)
                     {
@@ -230,10 +230,10 @@ namespace Ixvotor.Core.Gramar
 
                         HandleLoopEnd();
                     }
-                    else if (singLoopMode)
+                    else if (singleLoopMode)
                     {
 
-                        SingLoopLines.Add(temp);
+                        SingleLoopLines.Add(temp);
                         HandleSingleLoop();
 
                     }
@@ -248,7 +248,7 @@ namespace Ixvotor.Core.Gramar
                     // range does not contain the loop.
                     this.OriginChilds.ForEach(x => x.HasLoop = true);
                     this.PatternPreHandleInfo.HasLoop = true;
-                    FectchloopEnd = false;
+                    fetchLoopEnd = false;
                 }
                 else
                 {
@@ -256,9 +256,9 @@ namespace Ixvotor.Core.Gramar
                     {
                         _loopStack.Peek().Data.Add(temp);
                     }
-                    else if (singLoopMode)
+                    else if (singleLoopMode)
                     {
-                        SingLoopLines.Add(temp);
+                        SingleLoopLines.Add(temp);
                     }
                     else
                     {
@@ -271,7 +271,7 @@ namespace Ixvotor.Core.Gramar
                         // A stop label on a line outside any loop closes the open ranges under
                         // that label; inside a loop it is rejected earlier, in
                         // EnterLoopstartlabel.
-                        if (_loopStack.Count == 0 && !singLoopMode && !string.IsNullOrWhiteSpace(normalLabel))
+                        if (_loopStack.Count == 0 && !singleLoopMode && !string.IsNullOrWhiteSpace(normalLabel))
                         {
                             // A stop label on the very first collected line would leave a range
                             // with only one line, so it is rejected.
@@ -382,7 +382,7 @@ namespace Ixvotor.Core.Gramar
         /// </summary>
         public override void EnterLoopend([NotNull] PatternParser.LoopendContext context)
         {
-            if (singLoopMode)
+            if (singleLoopMode)
             {
 
                 if (currentSingleLoopLabel != context.looplabel().GetText())
@@ -398,7 +398,7 @@ namespace Ixvotor.Core.Gramar
                 throw new IxvotorException(Level.Error, Module.Model, "_10142", null, context.looplabel().GetText(), _loopStack.Peek().LoopLabel);
             }
 
-            FectchloopEnd = true;
+            fetchLoopEnd = true;
 
 
 
@@ -417,7 +417,7 @@ namespace Ixvotor.Core.Gramar
             if (_loopStack.Count > 0)
             {
                 var data = _loopStack.Pop();
-                var resutData = new List<PatternLineMsg>();
+                var resultData = new List<PatternLineMsg>();
                 for (int i = 0; i < data.LoopCount; i++)
                 {
                     var loopOnceList = new List<PatternLineMsg>();
@@ -432,7 +432,7 @@ namespace Ixvotor.Core.Gramar
                         }
                         loopOnceList.Add(temp);
                     });
-                    resutData.AddRange(loopOnceList);
+                    resultData.AddRange(loopOnceList);
                     // First() and Last() throw if the body is empty; the line that triggers the
                     // expansion is added just before, so the body has at least one line.
                     if (!CacheCycleLines.Contains(loopOnceList.First().RowIndex))
@@ -447,14 +447,14 @@ namespace Ixvotor.Core.Gramar
 
                 if (_loopStack.Count == 0)
                 {
-                    foreach (var item in resutData)
+                    foreach (var item in resultData)
                     {
                         this.PatternPreHandleInfo.PatternLineMsgs.Add(item);
                     }
                 }
                 else
                 {
-                    _loopStack.Peek().Data.AddRange(resutData);
+                    _loopStack.Peek().Data.AddRange(resultData);
                 }
 
             }
@@ -469,7 +469,7 @@ namespace Ixvotor.Core.Gramar
             for (int i = 0; i < _loopCount; i++)
             {
                 var patternLines = new List<PatternLineMsg>();
-                SingLoopLines.ForEach(x =>
+                SingleLoopLines.ForEach(x =>
                 {
                     var temp = (PatternLineMsg)x.Clone();
                     if (x.Repeat > 1)
@@ -497,8 +497,8 @@ namespace Ixvotor.Core.Gramar
             }
 
             // The body and the mode are reset so the next loop starts empty.
-            SingLoopLines.Clear();
-            singLoopMode = false;
+            SingleLoopLines.Clear();
+            singleLoopMode = false;
         }
 
 
@@ -597,7 +597,7 @@ namespace Ixvotor.Core.Gramar
             // Same cycle numbering and index rules as in HandleChildEndLabel, applied here to the
             // full pattern.
             var preIndex = -1;
-            PatternLineMsg perPatternline = null;
+            PatternLineMsg prePatternline = null;
             foreach (var item in PatternPreHandleInfo.PatternLineMsgs)
             {
                 preIndex = preIndex + item.Repeat;
@@ -608,13 +608,13 @@ namespace Ixvotor.Core.Gramar
                     PatternPreHandleInfo.PatternCycleIndex?.CycleTumple.Add(cycleInfo1);
                 }
 
-                if (perPatternline != null && item.Cycle - perPatternline.Cycle != item.RowIndex - perPatternline.RowIndex)
+                if (prePatternline != null && item.Cycle - prePatternline.Cycle != item.RowIndex - prePatternline.RowIndex)
                 {
                     var cycleInfo = new CycleInfo(item.Cycle, item.RowIndex, item.Repeat);
                     PatternPreHandleInfo.PatternCycleIndex?.CycleTumple.Add(cycleInfo);
                 }
 
-                perPatternline = item;
+                prePatternline = item;
             }
             // A null context skips the HALT check, so callers can finish without one.
             if (context != null)
@@ -648,14 +648,14 @@ namespace Ixvotor.Core.Gramar
             if (loopNode != null && loopNode.GetText().ToUpper().Contains("LOOP"))
             {
                 _loopCount = int.Parse(loopNode.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries)[1]);
-                singLoopMode = true;
+                singleLoopMode = true;
             }
 
             // With no counted loop open, the block is always handled as a single loop, even when
             // it has no LOOP opcode.
             if (_loopStack.Count <= 0)
             {
-                singLoopMode = true;
+                singleLoopMode = true;
             }
 
 
@@ -665,7 +665,7 @@ namespace Ixvotor.Core.Gramar
         {
             // Stop labels inside a loop are rejected, because a range may not end inside a loop
             // body.
-            if (_loopStack.Count > 0 || singLoopMode)
+            if (_loopStack.Count > 0 || singleLoopMode)
             {
                 if (context?.LABELSTOP() != null)
                     throw new IxvotorException(Level.Error, Module.Model, "_11000", null, context.looplabel().GetText(), context.Stop.Line);
@@ -686,7 +686,7 @@ namespace Ixvotor.Core.Gramar
             }
 
 
-            else if (singLoopMode)
+            else if (singleLoopMode)
             {
                 currentSingleLoopLabel = context.looplabel().GetText();
             }

@@ -92,19 +92,19 @@ namespace Ixvotor.Core.Gramar
             var opcode = context.OPCODE();
             if (opcode != null)
             {
-                var temp = opcode.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
+                var opcodeParts = opcode.GetText().Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
                 // Contains, not equality, so any first token holding CAP in any case is taken as a
                 // cap keyword and the whole token is kept as the cap value.
-                if (temp[0].ToUpper().Contains("CAP"))
+                if (opcodeParts[0].ToUpper().Contains("CAP"))
                 {
                     patternLineMsg.PatternKeyWord = OpCode.CAP;
-                    patternLineMsg.CapValue = temp[0];
+                    patternLineMsg.CapValue = opcodeParts[0];
 
                     this.PatternPreHandleInfo.ShouldChangeCap = true;
                 }
                 else
                 {
-                    switch (temp[0].ToUpper())
+                    switch (opcodeParts[0].ToUpper())
                     {
                         case "LOOP":
                             {
@@ -116,13 +116,13 @@ namespace Ixvotor.Core.Gramar
                             {
                                 patternLineMsg.PatternKeyWord = OpCode.REPEAT;
                                 // Int32.Parse throws on a missing or non-numeric count, for
-                                // example "REPEAT" alone gives an index error on temp[1].
-                                patternLineMsg.KeyWordValue = Int32.Parse(temp[1]);
+                                // example "REPEAT" alone gives an index error on opcodeParts[1].
+                                patternLineMsg.KeyWordValue = Int32.Parse(opcodeParts[1]);
 
-                                patternLineMsg.Repeat = Int32.Parse(temp[1]);
-                                if (temp.Length == 3)
+                                patternLineMsg.Repeat = Int32.Parse(opcodeParts[1]);
+                                if (opcodeParts.Length == 3)
                                 {
-                                    patternLineMsg.CapValue = temp[2];
+                                    patternLineMsg.CapValue = opcodeParts[2];
                                 }
 
                                 break;
@@ -135,7 +135,7 @@ namespace Ixvotor.Core.Gramar
                         case "FREQ":
                             {
                                 patternLineMsg.PatternKeyWord = OpCode.FREQ;
-                                patternLineMsg.KeyWordValue = Int32.Parse(temp[1]);
+                                patternLineMsg.KeyWordValue = Int32.Parse(opcodeParts[1]);
                                 break;
                             }
                         case "HALT":
